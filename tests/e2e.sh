@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds, starts the site as the README says and checks each job over HTTP on the shipped data.
+# Builds, starts the site as the README says and checks each job over HTTP.
 cd "$(dirname "$0")/.."
 dotnet build src -nologo -v q --disable-build-servers || exit 1
 ./start > /tmp/qcdashboard.log 2>&1 &

@@ -1,5 +1,5 @@
-// Stand-in for Kendo UI's server library: a grid's read, filled by MVC's binder from its form fields.
-using System;
+// Stand-in for Kendo UI's server library: a grid's read, bound by MVC's binder from its fields.
+using System.Web.Mvc;
 
 namespace Kendo.Mvc.UI
 {
@@ -11,7 +11,11 @@ namespace Kendo.Mvc.UI
         public string Filter { get; set; }
     }
 
-    public class DataSourceRequestAttribute : Attribute
+    public class DataSourceRequestAttribute : CustomModelBinderAttribute
     {
+        public override IModelBinder GetBinder()
+        {
+            return new DefaultModelBinder();
+        }
     }
 }
