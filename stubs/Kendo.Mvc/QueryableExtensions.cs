@@ -24,7 +24,7 @@ namespace Kendo.Mvc.Extensions
                 var parts = term.Split(new[] { '~' }, 3);
                 items = items.Where(item => Matches(Value(item, parts[0]), parts[1], parts[2].Trim('\'')));
             }
-            // Stable sorts, last field first, so that the first field decides.
+            // Stable sorts, last field first, so the first field decides.
             foreach (var sort in (request.Sort ?? "").Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries).Reverse())
             {
                 var parts = sort.Split('-');
