@@ -31,7 +31,7 @@ namespace QCDashboard.Controllers
             var lib = new FileDataLib();
             // Loads every campaign detail and filters afterwards; an unmatched or null code yields
             // an empty grid result.
-            return Json(lib.GetAllCampaignDetails().Where(ccode => ccode.CampaignCode == CampaignCode).ToDataSourceResult(request));
+            return Json(lib.GetAllCampaignDetails().Where(detail => detail.CampaignCode == CampaignCode).ToDataSourceResult(request));
         }
     }
 }
