@@ -16,7 +16,7 @@ namespace QCDashboard.Controllers
         {
             // The view receives tables in a fixed order: target cells, files generated, cell
             // reports, test data; reordering the list breaks it.
-            return View(getDataTable());
+            return View(GetDataTables());
            
         }
         /// <summary>
@@ -55,7 +55,7 @@ namespace QCDashboard.Controllers
         /// Builds all four tables in one pass, each read and tabulated separately, so a full page
         /// load costs four data reads.
         /// </summary>
-        private List<DataTable> getDataTable()
+        private List<DataTable> GetDataTables()
         {
             FileDataLib fileDataLib = new FileDataLib();
             DataTable dtTargetCell = FileDataLib.Tabulate(fileDataLib.GetTargetCellCount());
